@@ -16,13 +16,13 @@ public class FlyingObject : MonoBehaviour {
 	void Update () {
         if (throwStart)
         {
-            ThrowRandom();
+            Throw();
             throwStart = false;
         }
         
 	}
 
-    void ThrowRandom()
+    void Throw()
     {
         // Switched to Dynamic so physics moves it. Launches up-right at (11, 20), spinning 240
         // degrees per second.

@@ -18,13 +18,13 @@ public class FlyingObject1 : MonoBehaviour
     {
         if (throwStart)
         {
-            ThrowRandom();
+            Throw();
             throwStart = false;
         }
 
     }
 
-    void ThrowRandom()
+    void Throw()
     {
         rb.bodyType = RigidbodyType2D.Dynamic;
         // Negative spin turns it the other way at 280 degrees per second while it launches

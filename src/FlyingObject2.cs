@@ -21,13 +21,13 @@ public class FlyingObject2 : MonoBehaviour
         {
             // The flag is cleared right after, so one true value gives one launch: up-right at
             // (12, 18).
-            ThrowRandom();
+            Throw();
             throwStart = false;
         }
 
     }
 
-    void ThrowRandom()
+    void Throw()
     {
         rb.bodyType = RigidbodyType2D.Dynamic;
         rb.angularVelocity = 240;

@@ -16,13 +16,13 @@ public class FlyingObject3 : MonoBehaviour {
 	void Update () {
         if (throwStart)
         {
-            ThrowRandom();
+            Throw();
             throwStart = false;
         }
         
 	}
 
-    void ThrowRandom()
+    void Throw()
     {
         // Dynamic lets physics take over. Launches up-left at (-10, 21), spinning 240 degrees per
         // second.
